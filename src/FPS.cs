@@ -1,0 +1,48 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class FPS : MonoBehaviour
+{
+	public float updateInterval = 0.5f;
+	private float accum = 0;
+	private int frames = 0;
+	private float timeleft = 0;
+
+	public virtual void Start()
+	{
+		if (!((UnityEngine.Object) this.guiText))
+		{
+			MonoBehaviour.print("FramesPerSecond needs a GUIText component!");
+			((UnityEngine.Behaviour) this).enabled = false;
+		}
+		else
+		{
+			this.timeleft = this.updateInterval;
+		}
+	}
+
+	public virtual void Update()
+	{
+		this.timeleft -= UnityEngine.Time.deltaTime;
+		// Each frame adds its instantaneous rate, timeScale / deltaTime. Frames of 0.02 s at
+		// timeScale 1 each add 50.
+		this.accum += UnityEngine.Time.timeScale / UnityEngine.Time.deltaTime;
+		this.frames++;
+		// Once per updateInterval, the summed rates are averaged over the frames counted. All
+		// counters then restart so each reading covers only the latest window.
+		if ((double) this.timeleft <= 0.0)
+		{
+			this.GetComponent<UnityEngine.GUIText>().text = RuntimeServices.op_Addition("FPS:", (this.accum / (float) ((double) this.frames)).ToString("f2"));
+			this.timeleft = this.updateInterval;
+			this.accum = 0.0f;
+			this.frames = 0;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
