@@ -62,6 +62,7 @@ public class wiggleouter : MonoBehaviour
 
 	public virtual void Klik()
 	{
+		this.OnMouseDown();
 	}
 
 	/// <summary>
