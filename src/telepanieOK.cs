@@ -56,11 +56,11 @@ public class telepanieOK : MonoBehaviour
 	{
 		this.shine = 0.002f;
 		this.xSpreadVar = this.xSpread;
-		this.ySpreadVar = this.xSpread;
-		this.zSpreadVar = this.xSpread;
+		this.ySpreadVar = this.ySpread;
+		this.zSpreadVar = this.zSpread;
 		this.xAngleVar = this.xAngle;
-		this.yAngleVar = this.xAngle;
-		this.zAngleVar = this.xAngle;
+		this.yAngleVar = this.yAngle;
+		this.zAngleVar = this.zAngle;
 		// The int Range upper bound is exclusive, so any index of dzwieki can be chosen. czasy
 		// needs at least as many entries. An empty dzwieki gives index 0 and the lookup throws.
 		this.losowydzwiek = UnityEngine.Random.Range(0, Extensions.get_length((Array) this.dzwieki));

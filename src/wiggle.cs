@@ -39,8 +39,8 @@ public class wiggle : MonoBehaviour
 	public virtual void OnMouseDown()
 	{
 		this.xSpreadVar = this.xSpread;
-		this.ySpreadVar = this.xSpread;
-		this.zSpreadVar = this.xSpread;
+		this.ySpreadVar = this.ySpread;
+		this.zSpreadVar = this.zSpread;
 		this.Losuj();
 	}
 

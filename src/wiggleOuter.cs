@@ -53,11 +53,11 @@ public class wiggleouter : MonoBehaviour
 	public virtual void Start()
 	{
 		this.xSpreadVar = this.xSpread;
-		this.ySpreadVar = this.xSpread;
-		this.zSpreadVar = this.xSpread;
+		this.ySpreadVar = this.ySpread;
+		this.zSpreadVar = this.zSpread;
 		this.xAngleVar = this.xAngle;
-		this.yAngleVar = this.xAngle;
-		this.zAngleVar = this.xAngle;
+		this.yAngleVar = this.yAngle;
+		this.zAngleVar = this.zAngle;
 	}
 
 	public virtual void Klik()
@@ -72,11 +72,11 @@ public class wiggleouter : MonoBehaviour
 	public virtual void OnMouseDown()
 	{
 		this.xSpreadVar = this.xSpread;
-		this.ySpreadVar = this.xSpread;
-		this.zSpreadVar = this.xSpread;
+		this.ySpreadVar = this.ySpread;
+		this.zSpreadVar = this.zSpread;
 		this.xAngleVar = this.xAngle;
-		this.yAngleVar = this.xAngle;
-		this.zAngleVar = this.xAngle;
+		this.yAngleVar = this.yAngle;
+		this.zAngleVar = this.zAngle;
 		this.Losuj();
 		((UnityEngine.Component) this).audio.Play();
 	}

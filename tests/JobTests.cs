@@ -107,12 +107,15 @@ public class JobTests
 	{
 		List<GameObject> scene = JobTests.Start(800, 600);
 		GameObject box = GameObject.Find("Guzikbox1");
+		wiggleouter script = box.GetComponent<wiggleouter>();
+		script.yAngle = script.zAngle = 0f;
 		box.SendMessage("OnMouseDown");
 		Assert.True(box.GetComponent<AudioSource>().isPlaying);
-		Assert.Equal("GUI.Label at 50, 50: 0.4,   0.4,   0.4", JobTests.Printed(box, "OnGUI"));
+		Assert.Equal("GUI.Label at 50, 50: 0.24000001,   0.16000001,   0.4", JobTests.Printed(box, "OnGUI"));
 		Program.Frames(scene, 1, 0.02f);
 		JobTests.AssertWithin(0.5f, box.transform.localPosition);
 		Assert.NotEqual(1f, box.transform.localRotation.w);
+		Assert.Equal((0f, 0f), (box.transform.localRotation.y, box.transform.localRotation.z));
 
 		Program.Frames(scene, 600, 0.02f);
 		Vector3 rest = box.transform.localPosition;
@@ -129,6 +132,8 @@ public class JobTests
 		telepanieOK script = box.GetComponent<telepanieOK>();
 		Material material = box.GetComponent<Renderer>().material;
 		Assert.Equal(0.75f, material.GetFloat("_Shininess"));
+		// Each axis takes its own spreads: none along y and z keeps the box on the x axis.
+		script.ySpread = script.zSpread = script.yAngle = script.zAngle = 0f;
 		box.SendMessage("OnMouseDown");
 		AudioSource audio = box.GetComponent<AudioSource>();
 		Assert.Contains(audio.clip, script.dzwieki);
@@ -138,6 +143,7 @@ public class JobTests
 		Program.Frames(scene, 1, script.Delay);
 		Assert.Equal(0.0056f, material.GetFloat("_Shininess"), 4);
 		Assert.NotEqual(1f, box.transform.localRotation.w);
+		Assert.Equal((0f, 0f, 0f, 0f), (box.transform.localPosition.y, box.transform.localPosition.z, box.transform.localRotation.y, box.transform.localRotation.z));
 	}
 
 	[Fact]
@@ -145,9 +151,12 @@ public class JobTests
 	{
 		List<GameObject> scene = JobTests.Start(800, 600);
 		GameObject box = GameObject.Find("Wiggle");
+		wiggle script = box.GetComponent<wiggle>();
+		script.ySpread = script.zSpread = 0f;
 		box.SendMessage("OnMouseDown");
 		Program.Frames(scene, 1, 0.02f);
 		JobTests.AssertWithin(0.5f, box.transform.localPosition);
+		Assert.Equal((0f, 0f), (box.transform.localPosition.y, box.transform.localPosition.z));
 		Assert.Equal(1f, box.transform.localRotation.w);
 		Assert.Equal("GUI.Label at 50, 50: 0.4,   0.5", JobTests.Printed(box, "OnGUI"));
 	}
