@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class FPS : MonoBehaviour
@@ -35,7 +33,7 @@ public class FPS : MonoBehaviour
 		// counters then restart so each reading covers only the latest window.
 		if ((double) this.timeleft <= 0.0)
 		{
-			this.GetComponent<UnityEngine.GUIText>().text = RuntimeServices.op_Addition("FPS:", (this.accum / (float) ((double) this.frames)).ToString("f2"));
+			this.GetComponent<UnityEngine.GUIText>().text = "FPS:" + (this.accum / (float) ((double) this.frames)).ToString("f2");
 			this.timeleft = this.updateInterval;
 			this.accum = 0.0f;
 			this.frames = 0;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class telepanieOK : MonoBehaviour
@@ -63,7 +62,7 @@ public class telepanieOK : MonoBehaviour
 		this.zAngleVar = this.zAngle;
 		// The int Range upper bound is exclusive, so any index of dzwieki can be chosen. czasy
 		// needs at least as many entries. An empty dzwieki gives index 0 and the lookup throws.
-		this.losowydzwiek = UnityEngine.Random.Range(0, Extensions.get_length((Array) this.dzwieki));
+		this.losowydzwiek = UnityEngine.Random.Range(0, this.dzwieki.Length);
 		// Each clip has its own decay rate, so the wobble length matches the sound picked.
 		this.Decay = this.czasy[this.losowydzwiek];
 		this.Losuj();

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -97,7 +96,7 @@ public class wiggle : MonoBehaviour
 	/// <summary>
 	/// Shows the current and starting x spread at 50,50 on screen.
 	/// </summary>
-	public virtual void OnGUI() => GUI.Label(new Rect(50f, 50f, (float) Screen.width, (float) Screen.height), RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.xSpreadVar.ToString(), ",   "), this.xSpread.ToString()));
+	public virtual void OnGUI() => GUI.Label(new Rect(50f, 50f, (float) Screen.width, (float) Screen.height), this.xSpreadVar.ToString() + ",   " + this.xSpread.ToString());
 
 	public virtual void Main()
 	{

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -159,7 +158,7 @@ public class wiggleouter : MonoBehaviour
 	/// <summary>
 	/// Shows the live y, z and x spreads at 50,50 on screen.
 	/// </summary>
-	public virtual void OnGUI() => GUI.Label(new Rect(50f, 50f, (float) Screen.width, (float) Screen.height), RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.ySpreadVar.ToString(), ",   "), this.zSpreadVar.ToString()), ",   "), this.xSpreadVar.ToString()));
+	public virtual void OnGUI() => GUI.Label(new Rect(50f, 50f, (float) Screen.width, (float) Screen.height), this.ySpreadVar.ToString() + ",   " + this.zSpreadVar.ToString() + ",   " + this.xSpreadVar.ToString());
 
 	public virtual void Main()
 	{
