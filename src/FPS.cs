@@ -11,10 +11,10 @@ public class FPS : MonoBehaviour
 
 	public virtual void Start()
 	{
-		if (!((UnityEngine.Object) this.guiText))
+		if (!this.guiText)
 		{
 			MonoBehaviour.print("FramesPerSecond needs a GUIText component!");
-			((UnityEngine.Behaviour) this).enabled = false;
+			this.enabled = false;
 		}
 		else
 		{
@@ -31,9 +31,9 @@ public class FPS : MonoBehaviour
 		this.frames++;
 		// Once per updateInterval, the summed rates are averaged over the frames counted. All
 		// counters then restart so each reading covers only the latest window.
-		if ((double) this.timeleft <= 0.0)
+		if (this.timeleft <= 0.0f)
 		{
-			this.GetComponent<UnityEngine.GUIText>().text = "FPS:" + (this.accum / (float) ((double) this.frames)).ToString("f2");
+			this.GetComponent<GUIText>().text = "FPS:" + (this.accum / this.frames).ToString("f2");
 			this.timeleft = this.updateInterval;
 			this.accum = 0.0f;
 			this.frames = 0;

@@ -10,7 +10,7 @@ public class logopos : MonoBehaviour
 		float height = (float) Screen.height;
 		// Screens at least 1000 px wide keep the texture's own size. The inset is pinned to the
 		// left edge with its bottom 128 px below the top.
-		if ((double) width >= 1000.0)
+		if (width >= 1000f)
 		{
 			Rect inset = this.guiTexture.pixelInset;
 			inset.x = 0f;

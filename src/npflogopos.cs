@@ -8,7 +8,7 @@ public class npflogopos : MonoBehaviour
 	{
 		float width = (float) Screen.width;
 		float height = (float) Screen.height;
-		if ((double) width >= 1000.0)
+		if (width >= 1000f)
 		{
 			// Wide screens put the logo's left edge 334 px in from the right edge, 128 px below
 			// the top.

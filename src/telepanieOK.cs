@@ -49,7 +49,7 @@ public class telepanieOK : MonoBehaviour
 	/// <summary>
 	/// Starts fully shiny. Each click drops shine to 0.002, and it climbs back step by step.
 	/// </summary>
-	public virtual void Start() => ((UnityEngine.Component) this).renderer.material.SetFloat("_Shininess", 0.75f);
+	public virtual void Start() => this.renderer.material.SetFloat("_Shininess", 0.75f);
 
 	public virtual void OnMouseDown()
 	{
@@ -66,8 +66,8 @@ public class telepanieOK : MonoBehaviour
 		// Each clip has its own decay rate, so the wobble length matches the sound picked.
 		this.Decay = this.czasy[this.losowydzwiek];
 		this.Losuj();
-		((UnityEngine.Component) this).audio.clip = this.dzwieki[this.losowydzwiek];
-		((UnityEngine.Component) this).audio.Play();
+		this.audio.clip = this.dzwieki[this.losowydzwiek];
+		this.audio.Play();
 	}
 
 	/// <summary>
@@ -122,11 +122,11 @@ public class telepanieOK : MonoBehaviour
 		this.yAngleVar *= 1f - this.Decay;
 		this.zAngleVar *= 1f - this.Decay;
 		// Each step adds 0.0018 to shininess, up to 0.75. From 0.002 that takes about 416 steps.
-		if ((double) this.shine >= 0.75)
+		if (this.shine >= 0.75f)
 			this.shine = 0.75f;
 		else
 			this.shine += 0.0018f;
-		((UnityEngine.Component) this).renderer.material.SetFloat("_Shininess", this.shine);
+		this.renderer.material.SetFloat("_Shininess", this.shine);
 	}
 
 	public virtual void Update()
@@ -145,7 +145,7 @@ public class telepanieOK : MonoBehaviour
 		// A new target is drawn only after the exact target is reached and x spread is still above
 		// 1e-4. Otherwise the object stays at its last target. With Decay 0.1 from spread 1, this
 		// gives about 88 steps.
-		if (!(this.transform.localPosition == this.shift) || (double) this.xSpreadVar <= 9.99999974737875E-05)
+		if (!(this.transform.localPosition == this.shift) || this.xSpreadVar <= 0.0001f)
 			return;
 		this.f = 0;
 		this.Losuj();

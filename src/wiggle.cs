@@ -87,7 +87,7 @@ public class wiggle : MonoBehaviour
 		this.transform.localPosition = Vector3.Lerp(localPosition, this.shift, this.duration);
 		// The chain continues only on an exact match with the target and while x spread is above
 		// 1e-4.
-		if (!(this.transform.localPosition == this.shift) || (double) this.xSpreadVar <= 9.99999974737875E-05)
+		if (!(this.transform.localPosition == this.shift) || this.xSpreadVar <= 0.0001f)
 			return;
 		this.f = 0;
 		this.Losuj();
@@ -96,7 +96,7 @@ public class wiggle : MonoBehaviour
 	/// <summary>
 	/// Shows the current and starting x spread at 50,50 on screen.
 	/// </summary>
-	public virtual void OnGUI() => GUI.Label(new Rect(50f, 50f, (float) Screen.width, (float) Screen.height), this.xSpreadVar.ToString() + ",   " + this.xSpread.ToString());
+	public virtual void OnGUI() => GUI.Label(new Rect(50f, 50f, Screen.width, Screen.height), this.xSpreadVar.ToString() + ",   " + this.xSpread.ToString());
 
 	public virtual void Main()
 	{

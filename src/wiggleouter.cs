@@ -77,7 +77,7 @@ public class wiggleouter : MonoBehaviour
 		this.yAngleVar = this.yAngle;
 		this.zAngleVar = this.zAngle;
 		this.Losuj();
-		((UnityEngine.Component) this).audio.Play();
+		this.audio.Play();
 	}
 
 	/// <summary>
@@ -149,7 +149,7 @@ public class wiggleouter : MonoBehaviour
 		this.transform.localRotation = Quaternion.Slerp(localRotation, Quaternion.Euler(this.angle), this.duration);
 		// Only the position match and x spread decide when the next step starts. Rotation is not
 		// checked. Below 1e-4 x spread, the object rests at its last target.
-		if (!(this.transform.localPosition == this.shift) || (double) this.xSpreadVar <= 9.99999974737875E-05)
+		if (!(this.transform.localPosition == this.shift) || this.xSpreadVar <= 0.0001f)
 			return;
 		this.f = 0;
 		this.Losuj();
@@ -158,7 +158,7 @@ public class wiggleouter : MonoBehaviour
 	/// <summary>
 	/// Shows the live y, z and x spreads at 50,50 on screen.
 	/// </summary>
-	public virtual void OnGUI() => GUI.Label(new Rect(50f, 50f, (float) Screen.width, (float) Screen.height), this.ySpreadVar.ToString() + ",   " + this.zSpreadVar.ToString() + ",   " + this.xSpreadVar.ToString());
+	public virtual void OnGUI() => GUI.Label(new Rect(50f, 50f, Screen.width, Screen.height), this.ySpreadVar.ToString() + ",   " + this.zSpreadVar.ToString() + ",   " + this.xSpreadVar.ToString());
 
 	public virtual void Main()
 	{
