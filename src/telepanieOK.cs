@@ -33,14 +33,14 @@ public class telepanieOK : MonoBehaviour
 	private float xaLimit;
 	private float yaLimit;
 	private float zaLimit;
-	private int f;
+	private int moving;
 	private float xSpreadVar;
 	private float ySpreadVar;
 	private float zSpreadVar;
 	private float xAngleVar;
 	private float yAngleVar;
 	private float zAngleVar;
-	private int ilel;
+	private int draws;
 	private float shine;
 	public AudioClip[] dzwieki;
 	public float[] czasy;
@@ -76,8 +76,8 @@ public class telepanieOK : MonoBehaviour
 	/// </summary>
 	public virtual void Losuj()
 	{
-		this.f = 1;
-		++this.ilel;
+		this.moving = 1;
+		++this.draws;
 		this.xLimit = UnityEngine.Random.Range(-1f * this.xSpreadVar, this.xSpreadVar);
 		this.yLimit = UnityEngine.Random.Range(-1f * this.ySpreadVar, this.ySpreadVar);
 		this.zLimit = UnityEngine.Random.Range(-1f * this.zSpreadVar, this.zSpreadVar);
@@ -131,7 +131,7 @@ public class telepanieOK : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (this.f != 1)
+		if (this.moving != 1)
 			return;
 		Vector3 localPosition = this.transform.localPosition;
 		Quaternion localRotation = this.transform.localRotation;
@@ -147,7 +147,7 @@ public class telepanieOK : MonoBehaviour
 		// gives about 88 steps.
 		if (!(this.transform.localPosition == this.shift) || this.xSpreadVar <= 0.0001f)
 			return;
-		this.f = 0;
+		this.moving = 0;
 		this.Losuj();
 	}
 

@@ -23,7 +23,7 @@ public class wiggle : MonoBehaviour
 	private float xLimit;
 	private float yLimit;
 	private float zLimit;
-	private int f;
+	private int moving;
 	private float xSpreadVar;
 	private float ySpreadVar;
 	private float zSpreadVar;
@@ -50,7 +50,7 @@ public class wiggle : MonoBehaviour
 	/// </summary>
 	public virtual void Losuj()
 	{
-		this.f = 1;
+		this.moving = 1;
 		this.xLimit = UnityEngine.Random.Range(-1f * this.xSpreadVar, this.xSpreadVar);
 		this.yLimit = UnityEngine.Random.Range(-1f * this.ySpreadVar, this.ySpreadVar);
 		this.zLimit = UnityEngine.Random.Range(-1f * this.zSpreadVar, this.zSpreadVar);
@@ -77,7 +77,7 @@ public class wiggle : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (this.f != 1)
+		if (this.moving != 1)
 			return;
 		Vector3 localPosition = this.transform.localPosition;
 		// Lerp starts from the current position each frame, so steps shrink as the target nears.
@@ -89,7 +89,7 @@ public class wiggle : MonoBehaviour
 		// 1e-4.
 		if (!(this.transform.localPosition == this.shift) || this.xSpreadVar <= 0.0001f)
 			return;
-		this.f = 0;
+		this.moving = 0;
 		this.Losuj();
 	}
 

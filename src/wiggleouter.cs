@@ -37,14 +37,14 @@ public class wiggleouter : MonoBehaviour
 	private float xaLimit;
 	private float yaLimit;
 	private float zaLimit;
-	private int f;
+	private int moving;
 	private float xSpreadVar;
 	private float ySpreadVar;
 	private float zSpreadVar;
 	private float xAngleVar;
 	private float yAngleVar;
 	private float zAngleVar;
-	private int ilel;
+	private int draws;
 
 	/// <summary>
 	/// Sets spreads at start so a Losuj call before any click uses full range, not zero.
@@ -87,8 +87,8 @@ public class wiggleouter : MonoBehaviour
 	/// </summary>
 	public virtual void Losuj()
 	{
-		this.f = 1;
-		++this.ilel;
+		this.moving = 1;
+		++this.draws;
 		this.xLimit = UnityEngine.Random.Range(-1f * this.xSpreadVar, this.xSpreadVar);
 		this.yLimit = UnityEngine.Random.Range(-1f * this.ySpreadVar, this.ySpreadVar);
 		this.zLimit = UnityEngine.Random.Range(-1f * this.zSpreadVar, this.zSpreadVar);
@@ -136,7 +136,7 @@ public class wiggleouter : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (this.f != 1)
+		if (this.moving != 1)
 			return;
 		Vector3 localPosition = this.transform.localPosition;
 		Quaternion localRotation = this.transform.localRotation;
@@ -151,7 +151,7 @@ public class wiggleouter : MonoBehaviour
 		// checked. Below 1e-4 x spread, the object rests at its last target.
 		if (!(this.transform.localPosition == this.shift) || this.xSpreadVar <= 0.0001f)
 			return;
-		this.f = 0;
+		this.moving = 0;
 		this.Losuj();
 	}
 
